@@ -18,7 +18,7 @@ namespace mnpricing
 		/// the count, and entry i of each array belongs to the same region.
 		/// </summary>
 		[DispId(1610809345), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void getRegionList([In, Out] ref int numregions, [In, Out] ref Array regionid, [In, Out] ref Array regioncode, [In, Out] ref Array regionname);
+		void getRegionList([In, Out] ref int numregions, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array regionid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array regioncode, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array regionname);
 		/// <summary>
 		/// Returns whether the region was found; the ref strings and currencyid are written by the
 		/// component, so read them only after a true result.
@@ -28,7 +28,7 @@ namespace mnpricing
 		[DispId(1610809347), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		int numberOfCurrencies();
 		[DispId(1610809348), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void getCurrencyList([In, Out] ref int numcurrencies, [In, Out] ref Array currencyid, [In, Out] ref Array currencycode, [In, Out] ref Array currencyname);
+		void getCurrencyList([In, Out] ref int numcurrencies, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array currencyid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array currencycode, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array currencyname);
 		[DispId(1610809349), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		bool getCurrencyData([In] int currencyid, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string currencycode, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string currencyname);
 		/// <summary>
@@ -42,10 +42,10 @@ namespace mnpricing
 		/// back as parallel arrays, one description per charge value.
 		/// </summary>
 		[DispId(1610809351), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void priceValve([In] int currencyid, [In] int configid, [In] int langid, [In, Out] ref Array inattrid, [In, Out] ref Array outchargeval, [In, Out] ref Array outchargedesc);
+		void priceValve([In] int currencyid, [In] int configid, [In] int langid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array inattrid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargeval, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargedesc);
 		[DispId(1610809352), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void priceRegulator([In] int currencyid, [In] int configid, [In] int langid, [In, Out] ref Array inattrid, [In, Out] ref Array outchargeval, [In, Out] ref Array outchargedesc);
+		void priceRegulator([In] int currencyid, [In] int configid, [In] int langid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array inattrid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargeval, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargedesc);
 		[DispId(1610809353), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void priceLevel([In] int currencyid, [In] int configid, [In] int langid, [In, Out] ref Array inattrid, [In, Out] ref Array outchargeval, [In, Out] ref Array outchargedesc);
+		void priceLevel([In] int currencyid, [In] int configid, [In] int langid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array inattrid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargeval, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargedesc);
 	}
 }

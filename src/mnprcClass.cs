@@ -17,7 +17,7 @@ namespace mnpricing
 		[DispId(1610809344), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual int numberOfRegions();
 		[DispId(1610809345), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		public extern virtual void getRegionList([In, Out] ref int numregions, [In, Out] ref Array regionid, [In, Out] ref Array regioncode, [In, Out] ref Array regionname);
+		public extern virtual void getRegionList([In, Out] ref int numregions, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array regionid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array regioncode, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array regionname);
 		/// <summary>
 		/// BStr marshalling converts each ref string to and from a COM BSTR on the way in and out.
 		/// </summary>
@@ -26,7 +26,7 @@ namespace mnpricing
 		[DispId(1610809347), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual int numberOfCurrencies();
 		[DispId(1610809348), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		public extern virtual void getCurrencyList([In, Out] ref int numcurrencies, [In, Out] ref Array currencyid, [In, Out] ref Array currencycode, [In, Out] ref Array currencyname);
+		public extern virtual void getCurrencyList([In, Out] ref int numcurrencies, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array currencyid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array currencycode, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array currencyname);
 		[DispId(1610809349), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual bool getCurrencyData([In] int currencyid, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string currencycode, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string currencyname);
 		[DispId(1610809350), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -36,10 +36,10 @@ namespace mnpricing
 		/// product family they price.
 		/// </summary>
 		[DispId(1610809351), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		public extern virtual void priceValve([In] int currencyid, [In] int configid, [In] int langid, [In, Out] ref Array inattrid, [In, Out] ref Array outchargeval, [In, Out] ref Array outchargedesc);
+		public extern virtual void priceValve([In] int currencyid, [In] int configid, [In] int langid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array inattrid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargeval, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargedesc);
 		[DispId(1610809352), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		public extern virtual void priceRegulator([In] int currencyid, [In] int configid, [In] int langid, [In, Out] ref Array inattrid, [In, Out] ref Array outchargeval, [In, Out] ref Array outchargedesc);
+		public extern virtual void priceRegulator([In] int currencyid, [In] int configid, [In] int langid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array inattrid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargeval, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargedesc);
 		[DispId(1610809353), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		public extern virtual void priceLevel([In] int currencyid, [In] int configid, [In] int langid, [In, Out] ref Array inattrid, [In, Out] ref Array outchargeval, [In, Out] ref Array outchargedesc);
+		public extern virtual void priceLevel([In] int currencyid, [In] int configid, [In] int langid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array inattrid, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargeval, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] ref Array outchargedesc);
 	}
 }
