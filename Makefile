@@ -1,8 +1,8 @@
 export MONO_COM = MS
-export LD_LIBRARY_PATH := $(CURDIR)/stubs$(if $(LD_LIBRARY_PATH),:$(LD_LIBRARY_PATH))
+export LD_LIBRARY_PATH := $(CURDIR)/stubs:$(LD_LIBRARY_PATH)
 
-stubs/libole32.so: stubs/ole32.c stubs/mnprc.c stubs/ole.h
-	gcc -shared -fPIC -O2 -Wall -o $@ stubs/ole32.c stubs/mnprc.c -lm
+stubs/libole32.so: stubs/*.c stubs/ole.h
+	gcc -shared -fPIC -Wall -o $@ stubs/*.c -lm
 	ln -sf libole32.so stubs/liboleaut32.so
 
 test: stubs/libole32.so
@@ -11,5 +11,3 @@ test: stubs/libole32.so
 run: stubs/libole32.so
 	dotnet build example -v q
 	mono example/bin/Debug/net48/example.exe $(ARGS)
-
-.PHONY: test run
