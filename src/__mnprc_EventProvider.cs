@@ -17,8 +17,7 @@ namespace mnpricing
 		private void Init()
 		{
 			IConnectionPoint pCP = null;
-			Guid structuid;
-			structuid = new Guid(new byte[] {
+			Guid eventInterfaceId = new Guid(new byte[] {
 			76,
 			61,
 			107,
@@ -37,7 +36,7 @@ namespace mnpricing
 			18});
 			// Asks the container for the connection point whose interface ID is built from the
 			// byte array above; the result comes back through the out parameter.
-			m_ConnectionPointContainer.FindConnectionPoint(ref structuid, out pCP);
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pCP);
 			m_ConnectionPoint = (IConnectionPoint)pCP;
 			// The list of sink helpers starts empty each time the connection point is looked up.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
