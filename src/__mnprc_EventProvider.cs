@@ -37,7 +37,7 @@ namespace mnpricing
 			// Asks the container for the connection point whose interface ID is built from the
 			// byte array above; the result comes back through the out parameter.
 			m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pCP);
-			m_ConnectionPoint = (IConnectionPoint)pCP;
+			m_ConnectionPoint = pCP;
 			// The list of sink helpers starts empty each time the connection point is looked up.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}

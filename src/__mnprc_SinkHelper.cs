@@ -4,7 +4,7 @@ namespace mnpricing
 	using System.Runtime.CompilerServices;
 
 	[ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType(((TypeLibTypeFlags)(TypeLibTypeFlags.FHidden)))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public sealed class __mnprc_SinkHelper : __mnprc
 	{
 		/// <summary>
