@@ -7,7 +7,7 @@ namespace mnpricing
 	/// The class ID that COM uses to create the component; ComSourceInterfaces names __mnprc as the
 	/// event interface the component raises.
 	/// </summary>
-	[ComImport, Guid("793AE193-3C02-4E16-8571-0DE36928BFD0"), TypeLibType(((short)32)), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("mnpricing.__mnprc\0\0")]
+	[ComImport, Guid("793AE193-3C02-4E16-8571-0DE36928BFD0"), TypeLibType(((short)(TypeLibTypeFlags.FControl))), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("mnpricing.__mnprc\0\0")]
 	public class mnprcClass : _mnprc, mnprc, __mnprc_Event
 	{
 		/// <summary>
